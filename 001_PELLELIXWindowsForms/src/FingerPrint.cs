@@ -291,7 +291,7 @@ namespace PELLELIX.Windows.Forms
             this.components = new System.ComponentModel.Container();
             this.FPIcon = new System.Windows.Forms.PictureBox();
             this.FingerPrintInvoke = new System.Windows.Forms.Timer(this.components);
-            this.FPMsg = new Framework.UIComponent.pelleLixLabel();
+            this.FPMsg = new pelleLixLabel();
             ((System.ComponentModel.ISupportInitialize)(this.FPIcon)).BeginInit();
             this.SuspendLayout();
             // 

@@ -8,11 +8,11 @@ namespace PELLELIX.Windows.Forms
     /// Label that starts with AlririoModel.InitFont. Every later font passes through
     /// AlririoModel.GetFont with true.
     /// </summary>
-    public class pelleLixMngrNormalLabel : Label
+    public class pelleLixNormalLabel : Label
     {
         private System.ComponentModel.IContainer components;
 
-        public pelleLixMngrNormalLabel()
+        public pelleLixNormalLabel()
         {
             InitializeComponent();
 
