@@ -2096,11 +2096,6 @@ namespace PELLELIX.Windows.Forms
             }
         }
         
-        /// <summary>
-        /// This does not build a form and does not set m_frmMessageForm. The returned message has
-        /// default values. The MessageForm methods below all report EXCEPTION while
-        /// m_frmMessageForm is null.
-        /// </summary>
         public tagMESSAGE CreateMessageForm(string szCaption, 
                                             string szTitle, string szTitleSection, 
                                             string szDescription, string szDescriptionSection, 
@@ -2110,6 +2105,7 @@ namespace PELLELIX.Windows.Forms
             {
                 tagMESSAGE message;
                 message = new tagMESSAGE();
+                m_frmMessageForm = new MessageForm(szCaption, szTitle, szTitleSection, szDescription, szDescriptionSection, IconType, ButtonCollection);
 
                 return message;
             }

@@ -92,6 +92,13 @@ namespace PELLELIX.Windows.Forms
         public const uint OP_NOT_ON_TRIAL                   = 3200;
         //--
 
+        /// <summary>Further HTOP_GetStatus results.</summary>
+        public enum tagHOP_STATUS : uint
+        {
+            /// <summary>Of the option pack, only the Windows Mail protection is enabled.</summary>
+            HOP_WM_ONLY_ENABLED = 3205
+        }
+
         public enum ServiceOperation
         {
             /// <summary>
