@@ -20,7 +20,7 @@ namespace PELLELIX.Windows.Forms
         {
             // Set the action before Close, so closing handlers and code reading m_MESSAGE after
             // the dialog ends see EXIT.
-            m_MESSAGE.ACTION = Emanager.TwainDialogMessenager.tagACTION.EXIT;
+            m_MESSAGE.ACTION = tagACTION.EXIT;
             this.Close();
         }
 

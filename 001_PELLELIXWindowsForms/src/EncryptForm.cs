@@ -8,7 +8,7 @@ using System.ComponentModel;
 
 namespace PELLELIX.Windows.Forms
 {
-	public class FileFolderEncryptionForm : Dialog
+	public class EncryptForm : Dialog
 	{
 		private System.ComponentModel.IContainer components;
 
@@ -60,7 +60,7 @@ namespace PELLELIX.Windows.Forms
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PELLELIX.Windows.Forms.FileFolderEncryptionForm));
+			ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PELLELIX.Windows.Forms.EncryptForm));
 			this.lbCancel = new PELLELIX.Windows.Forms.pelleLixButton();
 			this.FPTimer = new System.Windows.Forms.Timer(this.components);
 			this.lbOK = new PELLELIX.Windows.Forms.pelleLixButton();
@@ -286,7 +286,7 @@ namespace PELLELIX.Windows.Forms
 			this.PerformLayout();
 		}
 
-		public FileFolderEncryptionForm()
+		public EncryptForm()
 		{
 			this.InitializeComponent();
 		}
@@ -359,7 +359,7 @@ namespace PELLELIX.Windows.Forms
 			}
 		}
 
-		public FileFolderEncryptionForm(bool SupportFP)
+		public EncryptForm(bool SupportFP)
 		{
 			this.InitializeComponent();
 			this.SupportFingerPrint = SupportFP;
@@ -402,7 +402,7 @@ namespace PELLELIX.Windows.Forms
 		{
 			if (this.SupportFingerPrint)
 			{
-				this.fingerPrint1.Start(FingerPrintStrategy.withAuthentication, delegate(string lpEncryptedSuPwd, string lpEncryptedDefPwd)
+				this.fingerPrint1.Start(FingerPrintStrategy.Enc, delegate(string lpEncryptedSuPwd, string lpEncryptedDefPwd)
 				{
 					// A scan fills both boxes with the same value, so the match check can pass.
 					// Submission then waits for the 150 ms timer instead of running inside this
@@ -436,14 +436,25 @@ namespace PELLELIX.Windows.Forms
 				{
 					// Hide first so the info message does not appear over this dialog.
 					base.Hide();
-					PELLELIX.Windows.Forms.FileFolderEncryptionForm.message = new MessageForm(this.Text, "err_title_info", "ERROR", "stFPRegDefPwdOK", "FingerPrint", tagICONTYPE.INFO, tagBUTTON.OK);
-					PELLELIX.Windows.Forms.FileFolderEncryptionForm.message.SetHelpTopic("html\\eDSmanager.htm#RegstspwithFP");
-					PELLELIX.Windows.Forms.FileFolderEncryptionForm.message.ShowDialog();
+					PELLELIX.Windows.Forms.EncryptForm.message = new MessageForm(this.Text, "err_title_info", "ERROR", "stFPRegDefPwdOK", "FingerPrint", tagICONTYPE.INFO, tagBUTTON.OK);
+					PELLELIX.Windows.Forms.EncryptForm.message.SetHelpTopic("html\\eDSmanager.htm#RegstspwithFP");
+					PELLELIX.Windows.Forms.EncryptForm.message.ShowDialog();
 				}
 				// The reader is stopped on every close while fingerprint is enabled, whatever the
 				// result.
 				this.fingerPrint1.Stop();
 			}
 		}
+
+		// SKELETON: placeholders so that CCW.cs compiles; replaced by the real members.
+		public EncryptForm(tagPictrueIconType IconType) { this.InitializeComponent(); }
+		public void SetAsNotesTextForm() { }
+		public void SetAsNotesAttForm() { }
+		public void SetAsOutlookAttForm() { }
+		public void SetAsOutlookTextForm() { }
+		public void SetAsWebMailAttForm() { }
+		public void SetAsWebMailTextForm() { }
+		public void SetAsWindowsMailAttForm() { }
+		public void SetAsWindowsMailTextForm() { }
 	}
 }

@@ -1,0 +1,9 @@
+// SKELETON: placeholder so that CCW.cs compiles; replaced by the real form.
+namespace PELLELIX.Windows.Forms
+{
+    public class FingerPrintSetSuPswdForm : Dialog
+    {
+        public FingerPrintSetSuPswdForm() { }
+        
+    }
+}
