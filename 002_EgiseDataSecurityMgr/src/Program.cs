@@ -112,6 +112,11 @@ namespace Egis.eDataSecurity.Mgr
             {
                 if (Instance != null)
                 {
+                    // The creator owns the mutex; under Mono an owned mutex outlives its closed handle.
+                    if (Exist)
+                    {
+                        Instance.ReleaseMutex();
+                    }
                     Instance.Close();
                     Instance = null;
                 }
