@@ -60,8 +60,9 @@ static char *trim(char *s)
 }
 
 /* Looks key up in [section] of an INI file (section NULL: before any section). "\n" in a value
- * stands for a line break. Returns 1 and the value when found, 0 when the file or key is absent,
- * -1 when the file cannot be opened. */
+ * stands for a line break; a value in double quotes keeps its leading and trailing spaces.
+ * Returns 1 and the value when found, 0 when the file or key is absent, -1 when the file cannot
+ * be opened. */
 static int ini_read(const char *path, const char *section, const char *key, char *value, size_t size)
 {
     FILE *file = fopen(path, "r");
@@ -83,6 +84,11 @@ static int ini_read(const char *path, const char *section, const char *key, char
         *eq = 0;
         if (strcasecmp(trim(text), key) != 0) continue;
         char *src = trim(eq + 1);
+        size_t len = strlen(src);
+        if (len >= 2 && src[0] == '"' && src[len - 1] == '"') { /* quotes keep outer spaces */
+            src[len - 1] = 0;
+            src++;
+        }
         size_t n = 0;
         for (; *src && n + 1 < size; src++) {
             if (src[0] == '\\' && src[1] == 'n') { value[n++] = '\n'; src++; }
