@@ -17,6 +17,7 @@ namespace PELLELIX.Tests
             HashSet<Form> driven = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             DateTime deadline = DateTime.Now.AddSeconds(20);
+            Exception failure = null;
             timer.Tick += delegate
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !driven.Contains(f));
@@ -28,12 +29,21 @@ namespace PELLELIX.Tests
                 }
                 if (form == null || pending.Count == 0) return;
                 driven.Add(form);
-                pending.Dequeue()(form);
+                try
+                {
+                    pending.Dequeue()(form);
+                }
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                    form.Close();
+                }
             };
             timer.Start();
             try
             {
                 T result = call();
+                if (failure != null) throw new InvalidOperationException("a dialog step failed", failure);
                 Assert(pending.Count == 0, pending.Count + " dialog step(s) never ran");
                 return result;
             }
