@@ -75,6 +75,21 @@ namespace PELLELIX.Windows.Forms
             }
         }
 
+        /// <summary>
+        /// An auto-sized label wraps its text at MaximumSize.Width and grows in height; Mono's
+        /// Label keeps one line and cuts the rest off, so the wrapped height is measured here.
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = base.GetPreferredSize(proposedSize);
+            if (MaximumSize.Width > 0 && size.Width >= MaximumSize.Width)
+            {
+                Size wrapped = TextRenderer.MeasureText(Text, Font, new Size(MaximumSize.Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak);
+                size.Height = System.Math.Max(size.Height, wrapped.Height + Padding.Vertical);
+            }
+            return size;
+        }
+
         public void SetCustomizeColor(Color Fore, Color Back)
         {
             CustomizeColor = true;

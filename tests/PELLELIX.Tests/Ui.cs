@@ -29,15 +29,21 @@ namespace PELLELIX.Tests
                 }
                 if (form == null || pending.Count == 0) return;
                 driven.Add(form);
-                try
+                Action<Form> step = pending.Dequeue();
+                // The step runs after the tick returns: a step that opens a dialog pumps messages,
+                // and Mono's timer does not tick again while its own tick is running.
+                form.BeginInvoke((Action)delegate
                 {
-                    pending.Dequeue()(form);
-                }
-                catch (Exception ex)
-                {
-                    failure = failure ?? ex;
-                    form.Close();
-                }
+                    try
+                    {
+                        step(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = failure ?? ex;
+                        form.Close();
+                    }
+                });
             };
             timer.Start();
             try
@@ -69,9 +75,9 @@ namespace PELLELIX.Tests
         public static void Click(Form form, string name)
         {
             Control control = Find(form, name);
-            if (control is IButtonControl) ((IButtonControl)control).PerformClick();
-            else if (control is LinkLabel) typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            if (control is LinkLabel) typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(control, new object[] { new LinkLabelLinkClickedEventArgs(((LinkLabel)control).Links.Count > 0 ? ((LinkLabel)control).Links[0] : null) });
+            else if (control is IButtonControl) ((IButtonControl)control).PerformClick();
             else typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
