@@ -141,15 +141,12 @@ namespace PELLELIX.Windows.Forms
         }
 
         /// <summary>
-        /// Cancel is hidden by default. This makes it visible at Next's current spot and moves Next
-        /// to x = 395 on the same row.
+        /// Cancel is hidden by default. This makes it visible at its designer spot, left of Next on
+        /// the same row (Cancel at x = 175, Next at x = 286, both 105 wide).
         /// </summary>
         public void ResetEgisButton()
         {
             lbCancel.Visible = true;
-
-            lbCancel.Location = new System.Drawing.Point(lbNext.Location.X, lbNext.Location.Y);
-            lbNext.Location = new System.Drawing.Point(395, lbNext.Location.Y);                
         }
 
 
