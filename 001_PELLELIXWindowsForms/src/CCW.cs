@@ -193,7 +193,9 @@ namespace PELLELIX.Windows.Forms
             {
                 if (m_frmProgressForm != null)
                 {
-                    m_frmProgressForm.Show(new CWin32Handle(Handle));
+                    // Mono's Form.Show(owner) fails on a window that is not a WinForms control,
+                    // such as the host's window or IntPtr.Zero; such a window gives no owner.
+                    m_frmProgressForm.Show(Control.FromHandle(Handle));
                 }
             }
             catch (System.Exception ex)

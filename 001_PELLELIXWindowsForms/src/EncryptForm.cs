@@ -338,6 +338,7 @@ namespace PELLELIX.Windows.Forms
 		{
 			// Pulls the following controls 12 px closer in the file and folder layout.
 			this.lbPreEncryptedNote.Margin = new Padding(this.lbPreEncryptedNote.Margin.Left, this.lbPreEncryptedNote.Margin.Top, this.lbPreEncryptedNote.Margin.Right, this.lbPreEncryptedNote.Margin.Bottom - 12);
+			this.Text = CErrorCode.strAlririoTitle;
 			this.SetHelpTopic("html\\FES.htm#EnIncPswd");
 		}
 
@@ -446,15 +447,78 @@ namespace PELLELIX.Windows.Forms
 			}
 		}
 
-		// SKELETON: placeholders so that CCW.cs compiles; replaced by the real members.
-		public EncryptForm(tagPictrueIconType IconType) { this.InitializeComponent(); }
-		public void SetAsNotesTextForm() { }
-		public void SetAsNotesAttForm() { }
-		public void SetAsOutlookAttForm() { }
-		public void SetAsOutlookTextForm() { }
-		public void SetAsWebMailAttForm() { }
-		public void SetAsWebMailTextForm() { }
-		public void SetAsWindowsMailAttForm() { }
-		public void SetAsWindowsMailTextForm() { }
+		/// <summary>
+		/// The mail hosts' form: no fingerprint panel, so the controls below it move up into its
+		/// place and the form shrinks by as much. The icon shows text or attachment encryption.
+		/// </summary>
+		public EncryptForm(tagPictrueIconType IconType)
+		{
+			this.InitializeComponent();
+			int gap = this.lbNote.Top - this.fingerPrint1.Top;
+			foreach (Control control in this.Controls)
+			{
+				if (control.Top > this.fingerPrint1.Top && (control.Anchor & AnchorStyles.Bottom) == 0)
+				{
+					control.Top -= gap;
+				}
+			}
+			this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height - gap);
+			if (IconType == tagPictrueIconType.TextEnc)
+			{
+				this.picIcon.Image = global::PELLELIX.Windows.Forms.Properties.Resources.email_Encrypt;
+			}
+			else if (IconType == tagPictrueIconType.AttEnc)
+			{
+				this.picIcon.Image = global::PELLELIX.Windows.Forms.Properties.Resources.email_attachment_Encrypt;
+			}
+		}
+
+		public void SetAsNotesTextForm()
+		{
+			this.Text = CErrorCode.strAlririoTitle;
+			this.SetHelpTopic("html\\Lotus.htm#LoIncPswd");
+		}
+
+		public void SetAsNotesAttForm()
+		{
+			this.Text = CErrorCode.strAlririoTitle;
+			this.SetHelpTopic("html\\Lotus.htm#LoIncPswd");
+		}
+
+		public void SetAsOutlookAttForm()
+		{
+			this.Text = CErrorCode.strAlririoTitle;
+			this.SetHelpTopic("html\\Outlook-Text.htm");
+		}
+
+		public void SetAsOutlookTextForm()
+		{
+			this.Text = CErrorCode.strAlririoTitle;
+			this.SetHelpTopic("html\\Outlook-Text.htm");
+		}
+
+		public void SetAsWebMailAttForm()
+		{
+			this.Text = CErrorCode.strEgisTitle;
+			this.SetHelpTopic("html\\Webmail.htm#Starting");
+		}
+
+		public void SetAsWebMailTextForm()
+		{
+			this.Text = CErrorCode.strEgisTitle;
+			this.SetHelpTopic("html\\Webmail.htm#Starting");
+		}
+
+		public void SetAsWindowsMailAttForm()
+		{
+			this.Text = CErrorCode.strEgisTitle;
+			this.SetHelpTopic("html\\Desktopmail.htm");
+		}
+
+		public void SetAsWindowsMailTextForm()
+		{
+			this.Text = CErrorCode.strEgisTitle;
+			this.SetHelpTopic("html\\Desktopmail.htm");
+		}
 	}
 }

@@ -70,6 +70,8 @@ namespace PELLELIX.Windows.Forms
             else
             {
                 nCountValue = nCountValue + 1;
+                // Mono's Find does not select the match, so it is selected here.
+                m_pform.richTextBox1.Select(nLocation, txtFind.Text.Length);
                 // Focus moves to the text box so the selected match is visible.
                 m_pform.richTextBox1.Focus();
             }

@@ -1,9 +1,15 @@
-// SKELETON: placeholder so that CCW.cs compiles; replaced by the real form.
 namespace PELLELIX.Windows.Forms
 {
-    public class MSNEncryptionForm : Dialog
+    /// <summary>
+    /// Password for an encrypted MSN conversation: the mail hosts' EncryptForm with the IM title
+    /// and help topic. OK returns the password in szCommand, Cancel returns CANCEL.
+    /// </summary>
+    public class MSNEncryptionForm : EncryptForm
     {
-        public MSNEncryptionForm() { }
-        
+        public MSNEncryptionForm() : base(tagPictrueIconType.TextEnc)
+        {
+            this.Text = CErrorCode.strEgisTitle;
+            this.SetHelpTopic("html\\MSN.htm");
+        }
     }
 }
