@@ -345,7 +345,7 @@ namespace PELLELIX.Windows.Forms
 
 		private void ChangeSupPswdRecoveryFileForm_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			OpenOnlineHelp("html\\eDSmanager.htm#Starting");
+			OpenOnlineHelp(m_szOnlineHelpTopic);
 		}
 		
 		private void ChangeSupPswdRecoveryFileForm_Shown(object sender, System.EventArgs e)
