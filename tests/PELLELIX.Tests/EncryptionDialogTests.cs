@@ -60,7 +60,7 @@ namespace PELLELIX.Tests
             tagMESSAGE result = Ui.Run(() => new CCW().ShowNotesDecrytion(IntPtr.Zero, "PLXB1:513269b6:anything"),
                 f => { dialog = f; Ui.Type(f, "txtPassword", "Wrong123"); ClickLater(f, "lbOK"); },
                 f => { error = Ui.Text(f); Ui.Click(f, "lbOK"); dialog.BeginInvoke(new Action(() => { Ui.Type(dialog, "txtPassword", "Secret12"); Ui.Click(dialog, "lbOK"); })); });
-            Assert.Contains("The password is wrong.", error);
+            Assert.Contains("The password is incorrect.", error);
             Assert.Equal(tagACTION.OK, result.ACTION);
             Assert.Equal("Secret12", result.szCommand);
         }

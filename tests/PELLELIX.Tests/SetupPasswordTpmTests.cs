@@ -85,7 +85,7 @@ namespace PELLELIX.Tests
                 e => { error = Ui.Text(e); Ui.Click(e, "lbOK"); });
             Assert.Equal(tagACTION.OK, result.ACTION);
             Assert.Equal("eDataSecurity -NewPwd New12345 -OldPwd Super123", result.szCommand);
-            Assert.Contains("The current password is wrong.", error);
+            Assert.Contains("The current password is incorrect.", error);
         }
 
         [Fact]
@@ -141,7 +141,7 @@ namespace PELLELIX.Tests
                     Ui.Click(f, "lbCancel");
                 });
             Assert.Equal(tagACTION.CANCEL, result.ACTION);
-            Assert.Equal("The fingerprint reader could not be used.\nCheck that it is connected and try again.", panel);
+            Assert.Equal("A fingerprint error occurred. Please try again, or type the password instead.", panel);
         }
     }
 }
