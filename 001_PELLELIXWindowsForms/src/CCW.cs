@@ -147,9 +147,9 @@ namespace PELLELIX.Windows.Forms
             {
                 if (m_frmLinktoWebsite != null)
                 {
-                    // CWin32Handle wraps the raw host window handle, so the host window becomes
-                    // the owner. IntPtr.Zero gives no owner.
-                    m_frmLinktoWebsite.Show(new CWin32Handle(Handle));
+                    // Mono's Form.Show(owner) fails on a window that is not a WinForms control,
+                    // such as the host's window or IntPtr.Zero; such a window gives no owner.
+                    m_frmLinktoWebsite.Show(Control.FromHandle(Handle));
                    
                     Application.DoEvents();
                     for (int i = 0; i < 100; i++)

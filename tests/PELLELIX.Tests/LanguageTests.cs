@@ -68,5 +68,17 @@ namespace PELLELIX.Tests
             Assert.Equal(tagACTION.NO, result.ACTION);
             Assert.Contains("Note: Three files are left.", shown);
         }
+
+        [Fact]
+        public void AnErrorCodeShowsItsTextAndAnUnknownOneNoDialog()
+        {
+            CCW ccw = new CCW();
+            string shown = null;
+            tagMESSAGE result = Ui.Run(() => ccw.ShowErrorHandleForm("report.doc", 0x15, 0), f => { shown = Ui.Text(f); Ui.Click(f, "lbRETRY"); });
+            Assert.Equal(tagACTION.RETRY, result.ACTION);
+            Assert.Contains("report.doc", shown);
+            Assert.Contains(new CReadINI().iniReadVal("ERROR", "err_0015"), shown);
+            Assert.Equal(tagACTION.EXCEPTION, ccw.ShowErrorHandleForm("report.doc", 0x7FFF, 0).ACTION);
+        }
     }
 }
