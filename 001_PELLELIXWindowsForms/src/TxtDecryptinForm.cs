@@ -1,263 +1,41 @@
-using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace PELLELIX.Windows.Forms
 {
     /// <summary>
-    /// Password prompt for an encrypted mail text (Notes, Outlook, web mail, Windows Mail): the
-    /// OutlookHtmlDecryptionForm without its overwrite check box. The caller supplies the cipher
-    /// through getInMessage; on OK the password, checked against the cipher, is in szCommand.
+    /// Password dialog for decrypting a mail text: the Outlook HTML decryption form without its
+    /// "replace the encrypted message" check box, the buttons moved up into its row.
     /// </summary>
-    public class TxtDecryptinForm : Dialog
+    public class TxtDecryptinForm : OutlookHtmlDecryptionForm
     {
-        private IContainer components;
-        private pelleLixSeparation pictureBox2;
-        private pelleLixPoweredByLogo poweredbyLogoPictureBox1;
-        private PictureBox picICON;
-        private pelleLixButton lbCancel;
-        private pelleLixLabel lbDecMailText;
-        private pelleLixTextBox txtPassword;
-        private pelleLixButton lbOK;
-        private pelleLixLabel lbPswdEnterDec;
-        private pelleLixAdvertisePicture pictureBox3;
-
-        string szCipher;
-
         public TxtDecryptinForm()
         {
-            InitializeComponent();
-            m_bResetPosition = true;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.components = new Container();
-            this.pictureBox2 = new pelleLixSeparation();
-            this.poweredbyLogoPictureBox1 = new pelleLixPoweredByLogo(this.components);
-            this.picICON = new PictureBox();
-            this.lbCancel = new pelleLixButton();
-            this.lbDecMailText = new pelleLixLabel();
-            this.txtPassword = new pelleLixTextBox();
-            this.lbOK = new pelleLixButton();
-            this.lbPswdEnterDec = new pelleLixLabel();
-            this.pictureBox3 = new pelleLixAdvertisePicture();
-            ((ISupportInitialize)(this.pictureBox2)).BeginInit();
-            ((ISupportInitialize)(this.poweredbyLogoPictureBox1)).BeginInit();
-            ((ISupportInitialize)(this.picICON)).BeginInit();
-            ((ISupportInitialize)(this.pictureBox3)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // pictureBox2
-            // 
-            this.pictureBox2.Location = new Point(30, 56);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new Size(378, 2);
-            this.pictureBox2.TabIndex = 17;
-            this.pictureBox2.TabStop = false;
-            // 
-            // poweredbyLogoPictureBox1
-            // 
-            this.poweredbyLogoPictureBox1.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-            this.poweredbyLogoPictureBox1.Cursor = Cursors.Hand;
-            this.poweredbyLogoPictureBox1.Location = new Point(30, 143);
-            this.poweredbyLogoPictureBox1.Name = "poweredbyLogoPictureBox1";
-            this.poweredbyLogoPictureBox1.Size = new Size(94, 15);
-            this.poweredbyLogoPictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
-            this.poweredbyLogoPictureBox1.TabIndex = 16;
-            this.poweredbyLogoPictureBox1.TabStop = false;
-            // 
-            // picICON
-            // 
-            this.picICON.Image = Properties.Resources.email_Decrypt;
-            this.picICON.Location = new Point(30, 64);
-            this.picICON.Name = "picICON";
-            this.picICON.Size = new Size(48, 48);
-            this.picICON.TabIndex = 15;
-            this.picICON.TabStop = false;
-            // 
-            // lbCancel
-            // 
-            this.lbCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.lbCancel.AutoResizeWithText = true;
-            this.lbCancel.ButtonIcon = null;
-            this.lbCancel.Cursor = Cursors.Hand;
-            this.lbCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.lbCancel.DisableTextColor = Color.FromArgb(168, 168, 168);
-            this.lbCancel.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Pixel);
-            this.lbCancel.ForeColor = Color.White;
-            this.lbCancel.Location = new Point(303, 137);
-            this.lbCancel.Name = "lbCancel";
-            this.lbCancel.Size = new Size(105, 26);
-            this.lbCancel.TabIndex = 11;
-            this.lbCancel.Tag = "COMMON";
-            this.lbCancel.Text = "Cancel";
-            this.lbCancel.TextRendering = System.Drawing.Text.TextRenderingHint.SystemDefault;
-            this.lbCancel.UseVisualStyleBackColor = true;
-            this.lbCancel.Click += new EventHandler(this.lbCancel_Click);
-            // 
-            // lbDecMailText
-            // 
-            this.lbDecMailText.AutoSize = true;
-            this.lbDecMailText.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Pixel);
-            this.lbDecMailText.ForeColor = Color.FromArgb(3, 62, 104);
-            this.lbDecMailText.Location = new Point(27, 32);
-            this.lbDecMailText.MaximumSize = new Size(380, 0);
-            this.lbDecMailText.Name = "lbDecMailText";
-            this.lbDecMailText.Size = new Size(41, 15);
-            this.lbDecMailText.TabIndex = 12;
-            this.lbDecMailText.Tag = "COMMON";
-            this.lbDecMailText.Text = "label1";
-            this.lbDecMailText.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // txtPassword
-            // 
-            this.txtPassword.Font = new Font("Arial", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.txtPassword.ForeColor = Color.FromArgb(3, 62, 104);
-            this.txtPassword.Location = new Point(109, 82);
-            this.txtPassword.MaxLength = 12;
-            this.txtPassword.Name = "txtPassword";
-            this.txtPassword.PasswordChar = '*';
-            this.txtPassword.Size = new Size(220, 21);
-            this.txtPassword.TabIndex = 14;
-            // 
-            // lbOK
-            // 
-            this.lbOK.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.lbOK.AutoResizeWithText = true;
-            this.lbOK.ButtonIcon = null;
-            this.lbOK.Cursor = Cursors.Hand;
-            this.lbOK.DisableTextColor = Color.FromArgb(168, 168, 168);
-            this.lbOK.Font = new Font("Arial", 12F, FontStyle.Bold, GraphicsUnit.Pixel);
-            this.lbOK.ForeColor = Color.White;
-            this.lbOK.Location = new Point(192, 137);
-            this.lbOK.Name = "lbOK";
-            this.lbOK.Size = new Size(105, 26);
-            this.lbOK.TabIndex = 10;
-            this.lbOK.Tag = "COMMON";
-            this.lbOK.Text = "OK";
-            this.lbOK.TextRendering = System.Drawing.Text.TextRenderingHint.SystemDefault;
-            this.lbOK.UseVisualStyleBackColor = true;
-            this.lbOK.Click += new EventHandler(this.lbOK_Click);
-            // 
-            // lbPswdEnterDec
-            // 
-            this.lbPswdEnterDec.AutoSize = true;
-            this.lbPswdEnterDec.Font = new Font("Arial", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.lbPswdEnterDec.ForeColor = Color.FromArgb(3, 62, 104);
-            this.lbPswdEnterDec.Location = new Point(106, 64);
-            this.lbPswdEnterDec.MaximumSize = new Size(305, 0);
-            this.lbPswdEnterDec.Name = "lbPswdEnterDec";
-            this.lbPswdEnterDec.Size = new Size(41, 15);
-            this.lbPswdEnterDec.TabIndex = 13;
-            this.lbPswdEnterDec.Tag = "COMMON";
-            this.lbPswdEnterDec.Text = "label2";
-            this.lbPswdEnterDec.TextAlign = ContentAlignment.MiddleLeft;
-            // 
-            // pictureBox3
-            // 
-            this.pictureBox3.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.pictureBox3.Image = Properties.Resources.banner_encrypt_n;
-            this.pictureBox3.Location = new Point(0, 181);
-            this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new Size(435, 61);
-            this.pictureBox3.TabIndex = 28;
-            this.pictureBox3.TabStop = false;
-            this.pictureBox3.Click += new EventHandler(this.pictureBox3_Click);
-            // 
-            // TxtDecryptinForm
-            // 
-            this.AcceptButton = this.lbOK;
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
-            this.CancelButton = this.lbCancel;
-            this.ClientSize = new Size(436, 242);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.poweredbyLogoPictureBox1);
-            this.Controls.Add(this.picICON);
-            this.Controls.Add(this.lbCancel);
-            this.Controls.Add(this.lbDecMailText);
-            this.Controls.Add(this.txtPassword);
-            this.Controls.Add(this.lbOK);
-            this.Controls.Add(this.lbPswdEnterDec);
-            this.Name = "TxtDecryptinForm";
-            this.Text = CErrorCode.strAlririoTitle;
-            this.Shown += new EventHandler(this.TxtDecryptinForm_Shown);
-            ((ISupportInitialize)(this.pictureBox2)).EndInit();
-            ((ISupportInitialize)(this.poweredbyLogoPictureBox1)).EndInit();
-            ((ISupportInitialize)(this.picICON)).EndInit();
-            ((ISupportInitialize)(this.pictureBox3)).EndInit();
-            this.ResumeLayout(false);
-            this.PerformLayout();
-        }
-
-        private void lbCancel_Click(object sender, EventArgs e)
-        {
-            m_MESSAGE.ACTION = tagACTION.CANCEL;
-            this.Close();
-        }
-
-        private void lbOK_Click(object sender, EventArgs e)
-        {
-            // A wrong password shows the error and keeps the form open with an empty box.
-            if (new CCheckBeforeSubit().checkDecryptPswd(this.Text, txtPassword.Text, szCipher, m_szOnlineHelpTopic))
-            {
-                m_MESSAGE.ACTION = tagACTION.OK;
-                m_MESSAGE.szCommand = txtPassword.Text;
-                this.Close();
-            }
-            else
-            {
-                txtPassword.Text = "";
-                txtPassword.Focus();
-            }
+            Control saveBox = Controls["lbSaveDecMsg"];
+            saveBox.Visible = false;
+            ClientSize = new Size(ClientSize.Width, ClientSize.Height - (Controls["lbOK"].Top - saveBox.Top));
         }
 
         //Get cipher-text to decrypt; call it before ShowDialog
         public void getInMessage(string szInCipher)
         {
-            szCipher = szInCipher;
+            bool bReplaceMessage = false;
+            getInMessage(szInCipher, ref bReplaceMessage);
         }
 
         /// <summary>
         /// Hides the trial banner (the web mail and Windows Mail hosts already have the option
-        /// pack); the form shrinks by its height. The buttons are anchored to the top, so they
-        /// keep their place.
+        /// pack); the form shrinks by its height while the other controls keep their place.
         /// </summary>
         public void setPictureHide()
         {
-            pictureBox3.Visible = false;
-            this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height - pictureBox3.Height);
-        }
-
-        public void SetFormTitleforEgis()
-        {
-            this.Text = CErrorCode.strEgisTitle;
-        }
-
-        private void TxtDecryptinForm_Shown(object sender, EventArgs e)
-        {
-            this.SetControlLocation(this, 0);
-            pictureBox2.Location = new Point(pictureBox2.Location.X, lbDecMailText.Location.Y + lbDecMailText.Height + 5);
-            txtPassword.Focus();
-        }
-
-        // The trial banner: CLOSE tells the caller that the trial link was used.
-        private void pictureBox3_Click(object sender, EventArgs e)
-        {
-            m_MESSAGE.ACTION = tagACTION.CLOSE;
-            pictureBox3.GoToTry();
-            this.Close();
+            Control banner = Controls["pictureBox3"];
+            banner.Visible = false;
+            foreach (Control control in Controls)
+            {
+                control.Anchor = (control.Anchor & ~AnchorStyles.Bottom) | AnchorStyles.Top;
+            }
+            ClientSize = new Size(ClientSize.Width, ClientSize.Height - banner.Height);
         }
     }
 }
