@@ -10,6 +10,10 @@ namespace PELLELIX.Windows.Forms
             {
                 components.Dispose();
             }
+            if (disposing && (MainPanelGraphics != null))
+            {
+                MainPanelGraphics.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -103,7 +103,7 @@ namespace PELLELIX.Windows.Forms
 
         private bool IsValidEmail(string MailAddress)
         {
-            return Regex.IsMatch(MailAddress, @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$");
+            return Regex.IsMatch(MailAddress, @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$");
         }
 
         private void EgisEmailCollectionForm_Load(object sender, EventArgs e)

@@ -88,6 +88,8 @@ namespace PELLELIX.Windows.Forms
                     }
                     catch (InvalidOperationException)
                     {
+                        activefrm.Hide();
+                        bMyActiveformThreadFinished = true;
                         MessageBox.Show("InvalidOperationException");
                     }
                     catch

@@ -37,8 +37,8 @@ namespace PELLELIX.Windows.Forms
         public void lbFindNext_Click(object sender, EventArgs e)
         {
             // Starts one past the last match. A match at 10 makes the next search begin at 11; -1
-            // begins at 0.
-            nLocation = m_pform.richTextBox1.Find(txtFind.Text, nLocation + 1, m_pform.richTextBox1.Text.Length, RichTextBoxFinds.MatchCase);
+            // begins at 0. Text cut short of that point is searched from its end, which finds nothing.
+            nLocation = m_pform.richTextBox1.Find(txtFind.Text, Math.Min(nLocation + 1, m_pform.richTextBox1.Text.Length), m_pform.richTextBox1.Text.Length, RichTextBoxFinds.MatchCase);
 
             // Nothing was found anywhere in the text, so the not-found message is shown. nLocation
             // is -1, so the next click starts at the top again.
@@ -57,6 +57,7 @@ namespace PELLELIX.Windows.Forms
                 message.AddDescriptionAfterString(": " + txtFindTruncate());
 
                 message.ShowDialog();
+                message.Dispose();
 
                 txtFind.Text = "";
                 txtFind.Focus();

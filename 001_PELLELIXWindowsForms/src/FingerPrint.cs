@@ -407,7 +407,15 @@ namespace PELLELIX.Windows.Forms
                           bool ShowProcess)
         {
             FingerPrintProcess FingerPrintProcess = null;
-            if (ShowProcess && HTFP_IsDriverInstalled())
+            bool bDriverInstalled = false;
+            try
+            {
+                bDriverInstalled = ShowProcess && HTFP_IsDriverInstalled();
+            }
+            catch
+            {
+            }
+            if (bDriverInstalled)
             {
                 FingerPrintProcess = new FingerPrintProcess();
                 FingerPrintProcess.Show();

@@ -158,12 +158,23 @@ namespace PELLELIX.Windows.Forms
 		private void Run()
 		{
 			// Each pass adds 5 and sleeps 250 ms, so going from 0 to 100 takes 20 steps, about 5
-			// seconds.
-			while (this.progressBar1.Percentage < 100)
+			// seconds. The bar belongs to the UI thread, so each step is posted there; steps posted
+			// while that thread is busy stop at 100.
+			try
 			{
-				this.progressBar1.Percentage += 5;
-				this.progressBar1.Refresh();
-				Thread.Sleep(250);
+				while (this.progressBar1.Percentage < 100)
+				{
+					base.BeginInvoke(new MethodInvoker(delegate
+					{
+						this.progressBar1.Percentage = Math.Min(100, this.progressBar1.Percentage + 5);
+						this.progressBar1.Refresh();
+					}));
+					Thread.Sleep(250);
+				}
+			}
+			catch (InvalidOperationException)
+			{
+				// The dialog has closed and its window is gone.
 			}
 		}
 	}

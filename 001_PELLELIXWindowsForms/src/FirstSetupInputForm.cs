@@ -416,6 +416,7 @@ namespace PELLELIX.Windows.Forms
         {
             PasswordRuleForm dlg = new PasswordRuleForm();
             dlg.ShowDialog();
+            dlg.Dispose();
         }
     }
 }

@@ -143,6 +143,8 @@ namespace PELLELIX.Windows.Forms
 			Graphics gp = e.Graphics;
 			TextureBrush brush = new TextureBrush(bitmap);
 			gp.FillRectangle(brush, pictureBox2.ClientRectangle);
+			brush.Dispose();
+			bitmap.Dispose();
 		}
 
 		private void timer1_Tick(object sender, EventArgs e)

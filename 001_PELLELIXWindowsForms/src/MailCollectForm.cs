@@ -271,6 +271,7 @@ namespace PELLELIX.Windows.Forms
                 message.AddDescriptionAfterINIString("lbMailAddressEmpty");
                 message.TopMost = true;
                 message.ShowDialog();
+                message.Dispose();
                 // Both fields are cleared after any error so the user types the address again from
                 // the start.
                 txtMail.Text = txtMailConfirm.Text = "";
@@ -285,6 +286,7 @@ namespace PELLELIX.Windows.Forms
                 message.AddDescriptionAfterINIString("lbMailMismatch");
                 message.TopMost = true;
                 message.ShowDialog();
+                message.Dispose();
                 txtMail.Text = txtMailConfirm.Text = "";
                 txtMail.Focus();
                 return;
@@ -297,6 +299,7 @@ namespace PELLELIX.Windows.Forms
                 message.AddDescriptionAfterINIString("lbInvalidMail");
                 message.TopMost = true;
                 message.ShowDialog();
+                message.Dispose();
                 txtMail.Text = txtMailConfirm.Text = "";
                 txtMail.Focus();
                 return;
@@ -309,7 +312,7 @@ namespace PELLELIX.Windows.Forms
 
         private bool IsValidEmail(string MailAddress)
         {
-            return Regex.IsMatch(MailAddress , @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$");
+            return Regex.IsMatch(MailAddress , @"^([\w-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([\w-]+\.)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$");
         }
 
         private void MailCollectForm_Load(object sender, EventArgs e)
@@ -320,9 +323,9 @@ namespace PELLELIX.Windows.Forms
         private void MailCollectForm_Shown(object sender, EventArgs e)
         {
             // Layout is redone once the form is shown, so the title's wrapped height is known: the
-            // separator sits 5 px below it and the panel sits 20 px below the text.
+            // separator sits 5 px below it, the text 15 px below it, and the panel 20 px below the text.
             pictureBox1.Location = new Point(pictureBox1.Location.X, lbMailCollectionTitle.Location.Y + lbMailCollectionTitle.Height + 5);
-            lbMailCollectionfo.Location = new Point(lbMailCollectionfo.Location.X, lbMailCollectionTitle.Location.Y + 30);
+            lbMailCollectionfo.Location = new Point(lbMailCollectionfo.Location.X, lbMailCollectionTitle.Location.Y + lbMailCollectionTitle.Height + 15);
             panel1.Location = new Point(panel1.Location.X, lbMailCollectionfo.Location.Y + lbMailCollectionfo.Height + 20);
             // The form height follows the panel: the panel's bottom edge plus 100 px of room for
             // the buttons and logo.

@@ -128,6 +128,7 @@ namespace PELLELIX.Windows.Forms
                 // above.
                 MessageBox.SetButtonText(1,ButtonText);
                 MessageBox.ShowDialog();
+                MessageBox.Dispose();
                 msg.ACTION = tagACTION.OK;
 			}
 			catch(Exception)

@@ -75,11 +75,13 @@ namespace PELLELIX.Windows.Forms
                 {
                     dlgMsg = new MessageForm(null, null, null, "lbPswdWrong", null, tagICONTYPE.ERROR, tagBUTTON.OK);
                     dlgMsg.ShowDialog(this);
+                    dlgMsg.Dispose();
                 }
                 else
                 {
                     dlgMsg = new MessageForm(null, "err_title", "ERROR", "err_0004", "ERROR", tagICONTYPE.ERROR, tagBUTTON.OK);
                     dlgMsg.ShowDialog(this);
+                    dlgMsg.Dispose();
                 }
                 ResetInputUI();
                 return false;

@@ -24,7 +24,8 @@ namespace PELLELIX.Tests
                 if (DateTime.Now > deadline)
                 {
                     timer.Stop();
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
+                    // Newest first, so a dialog waiting on an unexpected message box can close too.
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList()) open.Close();
                     return;
                 }
                 if (form == null || pending.Count == 0) return;
