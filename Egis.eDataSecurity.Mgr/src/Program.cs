@@ -35,7 +35,7 @@ namespace Egis.eDataSecurity.Mgr
                         IntPtr hMsg = Egis.eDataSecurity.Plugin.PlatformInvoke.FindWindow(null, Egis.eDataSecurity.Plugin.PlatformInvoke.MsgWinTitle);//尋找 MsgWinTitle
 
                         PlatformInvoke.SetForegroundWindow(hMsg);//主動呼叫，免得 user 沒看到
-                        PostMessage(hMsg, Egis.eDataSecurity.Plugin.pelleLixMsg.Mngr_Foucs.Msg, Egis.eDataSecurity.Plugin.pelleLixMsg.Mngr_Foucs.WParam, Egis.eDataSecurity.Plugin.pelleLixMsg.Mngr_Foucs.LParam);
+                        PostMessage(hMsg, Egis.eDataSecurity.Plugin.pelleLixMsg.Mngr_Focus.Msg, Egis.eDataSecurity.Plugin.pelleLixMsg.Mngr_Focus.WParam, Egis.eDataSecurity.Plugin.pelleLixMsg.Mngr_Focus.LParam);
                     }
 
                     Instance.Close();

@@ -552,7 +552,7 @@ namespace PELLELIX.Windows.Forms
             {
                 tagMESSAGE message = new tagMESSAGE();
 
-                TxtDecryptinForm _NoteTextDecryptionForm = new TxtDecryptinForm();
+                TxtDecryptionForm _NoteTextDecryptionForm = new TxtDecryptionForm();
                 _NoteTextDecryptionForm.getInMessage(szCipher);
                 _NoteTextDecryptionForm.SetHelpTopic("html\\Lotus.htm#LoIncPswd");
                 _NoteTextDecryptionForm.ShowDialog();
@@ -708,7 +708,7 @@ namespace PELLELIX.Windows.Forms
             try
             {
                 tagMESSAGE message = new tagMESSAGE();
-                TxtDecryptinForm _OutLookDec = new TxtDecryptinForm();
+                TxtDecryptionForm _OutLookDec = new TxtDecryptionForm();
                 _OutLookDec.getInMessage(szCipher);
                 _OutLookDec.SetHelpTopic("html\\Outlook-Text.htm#OlDeIncPswd");
                 _OutLookDec.ShowDialog(new CWin32Handle(Handle));
@@ -2371,7 +2371,7 @@ namespace PELLELIX.Windows.Forms
 
                 // Success here means this caller now owns the mutex. It must call ReleaseMutex on
                 // the same object when it exits, or later launches keep seeing MUTEX.
-                if (FormsMetux.CreateMutex() == true)
+                if (FormsMutex.CreateMutex() == true)
                 {
                     message.ACTION = tagACTION.OK;
                     return message;
@@ -2417,7 +2417,7 @@ namespace PELLELIX.Windows.Forms
         }
         public void ReleaseMutex()
         {
-            FormsMetux.ReleaseMutex();
+            FormsMutex.ReleaseMutex();
         }
 
         public tagMESSAGE ShowTPMReInitialForm()
@@ -2650,7 +2650,7 @@ namespace PELLELIX.Windows.Forms
             {
                 tagMESSAGE message;
                 message = new tagMESSAGE();
-                TxtDecryptinForm _WebMailTextForm = new TxtDecryptinForm();
+                TxtDecryptionForm _WebMailTextForm = new TxtDecryptionForm();
                 _WebMailTextForm.setPictureHide();
                 _WebMailTextForm.SetFormTitleforEgis();
                 _WebMailTextForm.getInMessage(szCipher);
@@ -2703,7 +2703,7 @@ namespace PELLELIX.Windows.Forms
             {
                 tagMESSAGE message;
                 message = new tagMESSAGE();
-                TxtDecryptinForm _WindowsMailTextForm = new TxtDecryptinForm();
+                TxtDecryptionForm _WindowsMailTextForm = new TxtDecryptionForm();
                 _WindowsMailTextForm.setPictureHide();
                 _WindowsMailTextForm.SetFormTitleforEgis();
                 _WindowsMailTextForm.getInMessage(szCipher);
@@ -3543,7 +3543,7 @@ namespace PELLELIX.Windows.Forms
         }
     }
     /// <summary>
-    /// Reads the user language and returns whatever MutiLanguage reports for it.
+    /// Reads the user language and returns whatever MultiLanguage reports for it.
     /// </summary>
     public tagMESSAGE ShowSystemErrorMessage()
     {
@@ -3552,7 +3552,7 @@ namespace PELLELIX.Windows.Forms
         try
         {
             string str = GetUserDefaultLangString();
-            message = MutiLanguage.ShowLanguageErrorMessage(str);
+            message = MultiLanguage.ShowLanguageErrorMessage(str);
         }
         catch (System.Exception)
         {

@@ -315,7 +315,7 @@ namespace PELLELIX.Windows.Forms
 
 		private void lbOK_Click(object sender, EventArgs e)
 		{
-			if (new CCheckBeforeSubit().checkEncryptPswd(this.Text, this.txtPassword.Text, this.txtConfirmPassword.Text, this.m_szOnlineHelpTopic))
+			if (new CCheckBeforeSubmit().checkEncryptPswd(this.Text, this.txtPassword.Text, this.txtConfirmPassword.Text, this.m_szOnlineHelpTopic))
 			{
 				this.m_MESSAGE.ACTION = tagACTION.OK;
 				// The caller reads the accepted password from szCommand.

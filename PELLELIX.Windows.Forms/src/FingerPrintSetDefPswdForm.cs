@@ -33,7 +33,7 @@ namespace PELLELIX.Windows.Forms
         private void lbOK_Click(object sender, EventArgs e)
         {
             // A failed check has shown its message; both boxes are typed again.
-            if (!new CCheckBeforeSubit().checkEncryptPswd(this.Text, txtPwd.Text, txtPwdConfirm.Text, m_szOnlineHelpTopic))
+            if (!new CCheckBeforeSubmit().checkEncryptPswd(this.Text, txtPwd.Text, txtPwdConfirm.Text, m_szOnlineHelpTopic))
             {
                 txtPwd.Text = "";
                 txtPwdConfirm.Text = "";

@@ -355,7 +355,7 @@ namespace PELLELIX.Windows.Forms
         {
             // A failed check clears both boxes so the user must type the password and its
             // confirmation again from scratch.
-            if(new CCheckBeforeSubit().checkEncryptPswd(this.Text, dtPwd.Text,dtPwdConfirm.Text,"html\\eDSmanager.htm#InvPswd"))
+            if(new CCheckBeforeSubmit().checkEncryptPswd(this.Text, dtPwd.Text,dtPwdConfirm.Text,"html\\eDSmanager.htm#InvPswd"))
             {
                 m_MESSAGE.ACTION = tagACTION.NEXT;
                 // The plain password is handed back through szCommand together with the NEXT

@@ -156,7 +156,7 @@ namespace PELLELIX.Windows.Forms
                 // the dialog can tell the text never loaded.
                 if (m_bLoadIniSuccess == false)
                 {
-                    MutiLanguage.ShowLanguageErrorMessage(GetUserDefaultLangString());
+                    MultiLanguage.ShowLanguageErrorMessage(GetUserDefaultLangString());
                     m_MESSAGE.ACTION = tagACTION.TERMINATE;
                 }
             }

@@ -274,7 +274,7 @@ namespace PELLELIX.Windows.Forms
 
         private void lbOK_Click(object sender, EventArgs e)
         {
-            if (new CCheckBeforeSubit().checkEncryptPswd(this.Text, txtPassword.Text, txtConfirmPassword.Text, m_szOnlineHelpTopic))
+            if (new CCheckBeforeSubmit().checkEncryptPswd(this.Text, txtPassword.Text, txtConfirmPassword.Text, m_szOnlineHelpTopic))
             {
                 m_MESSAGE.ACTION = opEncText.Checked ? tagACTION.TEXT : (opEncAtt.Checked ? tagACTION.ATT : tagACTION.ALL);
                 m_MESSAGE.szCommand = txtPassword.Text;

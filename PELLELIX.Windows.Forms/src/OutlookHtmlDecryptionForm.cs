@@ -234,7 +234,7 @@ namespace PELLELIX.Windows.Forms
 
         private void lbOK_Click(object sender, EventArgs e)
         {
-            CCheckBeforeSubit check = new CCheckBeforeSubit();
+            CCheckBeforeSubmit check = new CCheckBeforeSubmit();
             // On failure the form stays open and the password box is cleared for another try. Only
             // a passing check closes the form with OK.
             bool bDecryptStatus = check.checkDecryptPswd(this.Text, txtPassword.Text, szCipher,m_szOnlineHelpTopic);

@@ -45,7 +45,7 @@ namespace Egis.eDataSecurity.Plugin
     public static class pelleLixMsg
     {
         /// <summary>Posted by a second start: bring the main window to the front.</summary>
-        public static class Mngr_Foucs
+        public static class Mngr_Focus
         {
             public const int Msg = 0x8000 + 0x101;
             public static readonly IntPtr WParam = IntPtr.Zero;

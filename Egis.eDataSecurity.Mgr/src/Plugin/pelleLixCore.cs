@@ -63,7 +63,7 @@ namespace Egis.eDataSecurity.Plugin
 
         /// <summary>
         /// A window never shown, titled PlatformInvoke.MsgWinTitle: a second start finds it and
-        /// posts pelleLixMsg.Mngr_Foucs, which brings the main window to the front.
+        /// posts pelleLixMsg.Mngr_Focus, which brings the main window to the front.
         /// </summary>
         private class MessageWindow : Form
         {
@@ -79,7 +79,7 @@ namespace Egis.eDataSecurity.Plugin
 
             protected override void WndProc(ref Message m)
             {
-                if (m.Msg == pelleLixMsg.Mngr_Foucs.Msg)
+                if (m.Msg == pelleLixMsg.Mngr_Focus.Msg)
                 {
                     if (main.WindowState == FormWindowState.Minimized)
                     {

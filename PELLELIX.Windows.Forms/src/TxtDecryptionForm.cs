@@ -7,9 +7,9 @@ namespace PELLELIX.Windows.Forms
     /// Password dialog for decrypting a mail text: the Outlook HTML decryption form without its
     /// "replace the encrypted message" check box, the buttons moved up into its row.
     /// </summary>
-    public class TxtDecryptinForm : OutlookHtmlDecryptionForm
+    public class TxtDecryptionForm : OutlookHtmlDecryptionForm
     {
-        public TxtDecryptinForm()
+        public TxtDecryptionForm()
         {
             Control saveBox = Controls["lbSaveDecMsg"];
             saveBox.Visible = false;

@@ -7,7 +7,7 @@ namespace PELLELIX.Windows.Forms
     /// Single-instance lock through a named system mutex; only the call that creates the mutex
     /// keeps it.
     /// </summary>
-    class FormsMetux
+    class FormsMutex
     {
         public static Mutex mutex = null;
 

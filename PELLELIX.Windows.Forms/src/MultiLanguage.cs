@@ -2,7 +2,7 @@ using System;
 
 namespace PELLELIX.Windows.Forms
 {
-    internal class MutiLanguage
+    internal class MultiLanguage
 	{
 		private const string _EN = "Problems found in eDataSecurity software installation.  Please close all running programs and reinstall eDataSecurity." ; 
 		private const string _TU = "eDataSecurity yazılımının kurulumunda sorunlarla karşılaşıldı.  Lütfen tüm çalışan programları kapatıp eDataSecurity yazılımını tekrar yükleyin." ;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace PELLELIX.Windows.Forms
 {
-	internal class CCheckBeforeSubit
+	internal class CCheckBeforeSubmit
 	{
 		/// <summary>
 		/// This field is shared by every instance, and each failure replaces it.
