@@ -117,8 +117,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
 
         }
@@ -131,8 +130,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         /// <summary>
@@ -161,8 +159,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         /// <summary>
@@ -182,8 +179,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
 
@@ -200,8 +196,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void HideEncryptProgressForm()
@@ -215,8 +210,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void SetEncryptProgressFormCancelButtonEnable()
@@ -230,8 +224,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void SetEncryptProgressFormCancelButtonDisable()
@@ -245,8 +238,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void SetEncryptProgressFormTitleNameforEgis()
@@ -260,8 +252,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void SetEncryptProgressFormFileName(string szFileName)
@@ -275,8 +266,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void SetEncryptProgressFormPercentage(int nPercentage)
@@ -290,8 +280,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         /// <summary>
@@ -316,8 +305,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
                 tagMESSAGE message = new tagMESSAGE();
 
                 message.ACTION = tagACTION.EXCEPTION;
@@ -340,8 +328,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
 
@@ -356,8 +343,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void SetDecryptProgressFormPercentage(int nPercentage)
@@ -368,8 +354,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         /// <summary>
@@ -393,8 +378,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
                 tagMESSAGE message = new tagMESSAGE();
 
                 message.ACTION = tagACTION.EXCEPTION;
@@ -413,8 +397,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
 
         }
@@ -429,8 +412,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void SetDecryptProgressFormCancelButtonEnable()
@@ -441,8 +423,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void SetDecryptProgressFormCancelButtonDisable()
@@ -453,8 +434,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void HideDecryptProgressForm()
@@ -465,8 +445,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public void ReleaseDecryptProgressForm()
@@ -477,8 +456,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             }
         }
         public tagMESSAGE ShowMSNEncForm(IntPtr Handle)
@@ -1646,8 +1624,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
                 tagMESSAGE message = new tagMESSAGE();
 
                 message.ACTION = tagACTION.EXCEPTION;
@@ -1670,8 +1647,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
                 tagMESSAGE message = new tagMESSAGE();
 
                 message.ACTION = tagACTION.EXCEPTION;
@@ -1699,8 +1675,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
                 tagMESSAGE message = new tagMESSAGE();
 
                 message.ACTION = tagACTION.EXCEPTION;
@@ -1724,8 +1699,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
                 tagMESSAGE message = new tagMESSAGE();
 
                 message.ACTION = tagACTION.EXCEPTION;
@@ -2463,8 +2437,7 @@ namespace PELLELIX.Windows.Forms
             }
             catch (System.Exception ex)
             {
-                string Path = MethodBase.GetCurrentMethod().Name;
-                DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+                DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
                 tagMESSAGE message = new tagMESSAGE();
 
                 message.ACTION = tagACTION.EXCEPTION;
@@ -3413,8 +3386,7 @@ namespace PELLELIX.Windows.Forms
         }
         catch (System.Exception ex)
         {
-            string Path = MethodBase.GetCurrentMethod().Name;
-            DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+            DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
         }
     }
 
@@ -3495,8 +3467,7 @@ namespace PELLELIX.Windows.Forms
         }
         catch (System.Exception ex)
         {
-            string Path = MethodBase.GetCurrentMethod().Name;
-            DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+            DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
         }
     }
 
@@ -3618,8 +3589,7 @@ namespace PELLELIX.Windows.Forms
         }
         catch (System.Exception ex)
         {
-            string Path = MethodBase.GetCurrentMethod().Name;
-            DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+            DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             tagMESSAGE message = new tagMESSAGE();
 
             message.ACTION = tagACTION.EXCEPTION;
@@ -3659,8 +3629,7 @@ namespace PELLELIX.Windows.Forms
         }
         catch (System.Exception ex)
         {
-            string Path = MethodBase.GetCurrentMethod().Name;
-            DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+            DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
         }
     }
 
@@ -3694,8 +3663,7 @@ namespace PELLELIX.Windows.Forms
         }
         catch (System.Exception ex)
         {
-            string Path = MethodBase.GetCurrentMethod().Name;
-            DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+            DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
         }
     }
     /// <summary>
@@ -4123,8 +4091,7 @@ namespace PELLELIX.Windows.Forms
         }
         catch (System.Exception ex)
         {
-            string Path = MethodBase.GetCurrentMethod().Name;
-            DoLog(Path, ex.ToString(), ex.Source, ex.Message);
+            DoLog(MethodBase.GetCurrentMethod().Name, ex.ToString(), ex.Source, ex.Message);
             message.ACTION = tagACTION.EXCEPTION;
             message.szCommand = ex.ToString();
             return message;
