@@ -2356,15 +2356,15 @@ namespace PELLELIX.Windows.Forms
                 // wins. A window whose title matches none of them is not activated, but the result
                 // is still MUTEX.
                 hwnd = CPlatformInvoke.FindWindow(null, "Alririo eDataSecurity Management");
-                if (hwnd == (IntPtr)0)
+                if (hwnd == IntPtr.Zero)
                 {
                     hwnd = CPlatformInvoke.FindWindow(null, CErrorCode.strEgisTitleForAlririo);
                 }
-                if (hwnd == (IntPtr)0)
+                if (hwnd == IntPtr.Zero)
                 {
                     hwnd = CPlatformInvoke.FindWindow(null, CErrorCode.strEgisTitle);
                 }
-                if (hwnd != (IntPtr)0)
+                if (hwnd != IntPtr.Zero)
                 {
                     // The error is shown only when a window was found. If none was found, MUTEX is
                     // returned silently.
@@ -2372,7 +2372,7 @@ namespace PELLELIX.Windows.Forms
                     {
                         // The parent handle of zero makes the error unowned, so it shows even when
                         // the existing instance is on another desktop position.
-                        CPlatformInvoke.ShowErrorMessage((IntPtr)0, 0x1772, 0, 0);
+                        CPlatformInvoke.ShowErrorMessage(IntPtr.Zero, 0x1772, 0, 0);
                     }
                     CPlatformInvoke.SetForegroundWindow(hwnd);
                 }
