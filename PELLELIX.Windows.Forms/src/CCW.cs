@@ -506,10 +506,10 @@ namespace PELLELIX.Windows.Forms
 						break;
 				case 3:	//Invitation
 
-					NotesBothEncForm _INValue = new NotesBothEncForm();
-					_INValue.SetHelpTopic("html\\Lotus.htm#LoInvPswd");
-                    _INValue.ShowDialog();
-					message = _INValue.getMESSAGE();
+					NotesBothEncForm _InvitationForm = new NotesBothEncForm();
+					_InvitationForm.SetHelpTopic("html\\Lotus.htm#LoInvPswd");
+                    _InvitationForm.ShowDialog();
+					message = _InvitationForm.getMESSAGE();
 					break;
                 }
                 return message;
@@ -557,8 +557,8 @@ namespace PELLELIX.Windows.Forms
             {
                 tagMESSAGE message = new tagMESSAGE();
                 NotesForm _Form = new NotesForm();
-                Process parentProcess = Process.GetCurrentProcess();
-                switch (parentProcess.ProcessName)
+                Process currentProcess = Process.GetCurrentProcess();
+                switch (currentProcess.ProcessName)
                 {
                     case "WinMail":
                         _Form.FormType = NotesForm.WindowsMailType;
@@ -567,8 +567,8 @@ namespace PELLELIX.Windows.Forms
                         _Form.FormType = NotesForm.NotesFormType;
                         break;
                 }
-                // The title comes from the host process name as well; see GetModuleFormTiltle.
-                _Form.Text = GetModuleFormTiltle();
+                // The title comes from the host process name as well; see GetModuleFormTitle.
+                _Form.Text = GetModuleFormTitle();
 
                 _Form.getInMessage(szString, szExportfile);
                 _Form.ShowDialog();
@@ -596,10 +596,10 @@ namespace PELLELIX.Windows.Forms
             {
                 tagMESSAGE message;
                 message = new tagMESSAGE();
-                MessageForm _RertyForm = new MessageForm(null,"lbWarnTitle",null,"lbNotesClipboardWarning","NOTES", tagICONTYPE.HELP, tagBUTTON.RETRY | tagBUTTON.CANCEL);
-                _RertyForm.SetHelpTopic("html\\Lotus.htm#Starting");
-                _RertyForm.ShowDialog();
-                message = _RertyForm.getMESSAGE();
+                MessageForm _RetryForm = new MessageForm(null,"lbWarnTitle",null,"lbNotesClipboardWarning","NOTES", tagICONTYPE.HELP, tagBUTTON.RETRY | tagBUTTON.CANCEL);
+                _RetryForm.SetHelpTopic("html\\Lotus.htm#Starting");
+                _RetryForm.ShowDialog();
+                message = _RetryForm.getMESSAGE();
                 return message;
             }
             catch (System.Exception ex)
@@ -713,13 +713,13 @@ namespace PELLELIX.Windows.Forms
             {
                 tagMESSAGE message = new tagMESSAGE();
 
-                OutlookHtmlDecryptionForm _FilefolderDecryptionForm = new OutlookHtmlDecryptionForm();
-                _FilefolderDecryptionForm.getInMessage(szCipher, ref checkvalue);
-                _FilefolderDecryptionForm.SetHelpTopic("html\\Outlook-Text.htm#OlDeIncPswd");
-                _FilefolderDecryptionForm.ShowDialog(new CWin32Handle(Handle));
-                _FilefolderDecryptionForm.getOutMessage(ref checkvalue);
+                OutlookHtmlDecryptionForm _OutlookHtmlDecryptionForm = new OutlookHtmlDecryptionForm();
+                _OutlookHtmlDecryptionForm.getInMessage(szCipher, ref checkvalue);
+                _OutlookHtmlDecryptionForm.SetHelpTopic("html\\Outlook-Text.htm#OlDeIncPswd");
+                _OutlookHtmlDecryptionForm.ShowDialog(new CWin32Handle(Handle));
+                _OutlookHtmlDecryptionForm.getOutMessage(ref checkvalue);
 
-                message = _FilefolderDecryptionForm.getMESSAGE();
+                message = _OutlookHtmlDecryptionForm.getMESSAGE();
                 return message;
             }
             catch (System.Exception ex)
@@ -2275,7 +2275,7 @@ namespace PELLELIX.Windows.Forms
                 if (m_frmMessageForm != null)
                 {
                     m_frmMessageForm.SetHelpTopic(GetModuleHelpTopic());
-                    m_frmMessageForm.Text = GetModuleFormTiltle();
+                    m_frmMessageForm.Text = GetModuleFormTitle();
                     m_frmMessageForm.ShowDialog();
                     message = m_frmMessageForm.getMESSAGE();
                 }
@@ -2910,14 +2910,14 @@ namespace PELLELIX.Windows.Forms
             {
                 tagMESSAGE message;
                 message = new tagMESSAGE();
-                MessageForm _WebMailConfirmForm = new MessageForm(CErrorCode.strEgisTitle, "err_title_info", "ERROR", "lbDecrptGuideInfo", "WebMail", tagICONTYPE.INFO, tagBUTTON.OK | tagBUTTON.CANCEL);
-                _WebMailConfirmForm.SetHelpTopic("html\\Webmail.htm#ChooseWMAttFile");
-                _WebMailConfirmForm.AddDescriptionLine();
-                _WebMailConfirmForm.AddDescriptionLine();
-                _WebMailConfirmForm.AddDescriptionAfterString(text);
-                _WebMailConfirmForm.ShowDialog();
+                MessageForm _WebMailDecryptionGuideForm = new MessageForm(CErrorCode.strEgisTitle, "err_title_info", "ERROR", "lbDecrptGuideInfo", "WebMail", tagICONTYPE.INFO, tagBUTTON.OK | tagBUTTON.CANCEL);
+                _WebMailDecryptionGuideForm.SetHelpTopic("html\\Webmail.htm#ChooseWMAttFile");
+                _WebMailDecryptionGuideForm.AddDescriptionLine();
+                _WebMailDecryptionGuideForm.AddDescriptionLine();
+                _WebMailDecryptionGuideForm.AddDescriptionAfterString(text);
+                _WebMailDecryptionGuideForm.ShowDialog();
 
-                message = _WebMailConfirmForm.getMESSAGE();
+                message = _WebMailDecryptionGuideForm.getMESSAGE();
                 return message;
             }
             catch (System.Exception ex)
@@ -3037,9 +3037,9 @@ namespace PELLELIX.Windows.Forms
 
             try
             {
-                EgisEmailCollectionForm m_frmEgisEmailCollectionForm = new EgisEmailCollectionForm();
-                m_frmEgisEmailCollectionForm.ShowDialog(new CWin32Handle(Handle));
-                message = m_frmEgisEmailCollectionForm.getMESSAGE();
+                EgisEmailCollectionForm _EgisEmailCollectionForm = new EgisEmailCollectionForm();
+                _EgisEmailCollectionForm.ShowDialog(new CWin32Handle(Handle));
+                message = _EgisEmailCollectionForm.getMESSAGE();
                 
             }
             catch (System.Exception)
@@ -3400,7 +3400,7 @@ namespace PELLELIX.Windows.Forms
         try
         {
             MessageForm _MessageForm = new MessageForm(null, "lbError", null, null, null, tagICONTYPE.ERROR, tagBUTTON.OK);
-            _MessageForm.Text = GetModuleFormTiltle();
+            _MessageForm.Text = GetModuleFormTitle();
             if (szKeyword == "lbPswdIncorrect")
             {
                 _MessageForm.SetDescriptionString("");
@@ -3674,7 +3674,7 @@ namespace PELLELIX.Windows.Forms
     {
         try
         {
-            ShowErrorMessage _MessageForm = new ShowErrorMessage(GetModuleFormTiltle(), noFirstSetup, callSetup, lbCaption, errorMessage);
+            ShowErrorMessage _MessageForm = new ShowErrorMessage(GetModuleFormTitle(), noFirstSetup, callSetup, lbCaption, errorMessage);
             if (FormtitleType == 1)
             {
                 _MessageForm.Text = CErrorCode.strEgisTitle;
@@ -3741,9 +3741,9 @@ namespace PELLELIX.Windows.Forms
             message = new tagMESSAGE();
 
 
-            CReadINI CP = new CReadINI();
+            CReadINI ini = new CReadINI();
 
-            ShowErrorMessage _MessageForm = new ShowErrorMessage(GetModuleFormTiltle(), noFirstSetup, callSetup, CP.iniReadVal(lbCaptionKey), CP.iniReadVal(errorMessageKey));
+            ShowErrorMessage _MessageForm = new ShowErrorMessage(GetModuleFormTitle(), noFirstSetup, callSetup, ini.iniReadVal(lbCaptionKey), ini.iniReadVal(errorMessageKey));
 
             // Only these three error keys offer the reinstall link.
             if (errorMessageKey == "err_0003" || errorMessageKey == "err_0004" || errorMessageKey == "err_6004")
@@ -3846,7 +3846,7 @@ namespace PELLELIX.Windows.Forms
     /// The messenger, Windows Mail and browser hosts get the Egis title, and every other host gets
     /// the Alririo title.
     /// </summary>
-    private string GetModuleFormTiltle()
+    private string GetModuleFormTitle()
     {
         string szReturnValue;
 
