@@ -3280,7 +3280,7 @@ namespace PELLELIX.Windows.Forms
                 string szDTSFileProtectFail = new CReadINI().iniReadVal("DTS", "lbDTSFileProtectFail");
                 // The placeholder here is "{{_1}}", with double braces, unlike the "{_1}" used in
                 // ShowDesktopSearchSecurityForm. It must match the INI text.
-                string szDescription = szDTSFileProtectFail.Replace("{{_1}}", Convert.ToString(filename));
+                string szDescription = szDTSFileProtectFail.Replace("{{_1}}", filename);
                 _EncryptDSTFailedMsgForm.SetFormDescription(szDescription);
                 _EncryptDSTFailedMsgForm.ShowDialog(new CWin32Handle(Handle));
 
@@ -3522,8 +3522,7 @@ namespace PELLELIX.Windows.Forms
 
         try
         {
-            string str = GetUserDefaultLangString();
-            message = MultiLanguage.ShowLanguageErrorMessage(str);
+            message = MultiLanguage.ShowLanguageErrorMessage(GetUserDefaultLangString());
         }
         catch (System.Exception)
         {
