@@ -11,7 +11,7 @@ namespace PELLELIX.Windows.Forms
 	{
 		#region Data Members
 
-		private int iFlag;
+		private int nSlide;
 		private int nPage = 9;
 
 		private System.ComponentModel.IContainer components;
@@ -105,9 +105,9 @@ namespace PELLELIX.Windows.Forms
 		private void pictureBox2_Paint(object sender, PaintEventArgs e)
 		{
 			Bitmap bitmap = null;
-			// iFlag is always 0..8 because the timer sets it as nPage % 9, and each value picks
+			// nSlide is always 0..8 because the timer sets it as nPage % 9, and each value picks
 			// one intro slide.
-			switch (iFlag)
+			switch (nSlide)
 			{
 				case 0:
 					bitmap = new Bitmap(Resources.Intro00);
@@ -152,7 +152,7 @@ namespace PELLELIX.Windows.Forms
 			// nPage starts at 9, so the first tick gives 10 % 9 = 1, following slide 0, which is
 			// shown at startup.
 			nPage++;
-			iFlag = nPage % 9;
+			nSlide = nPage % 9;
 
 			this.pictureBox2.Refresh();
 
