@@ -237,8 +237,7 @@ namespace PELLELIX.Windows.Forms
             CCheckBeforeSubmit check = new CCheckBeforeSubmit();
             // On failure the form stays open and the password box is cleared for another try. Only
             // a passing check closes the form with OK.
-            bool bDecryptStatus = check.checkDecryptPswd(this.Text, txtPassword.Text, szCipher,m_szOnlineHelpTopic);
-            if (bDecryptStatus)
+            if (check.checkDecryptPswd(this.Text, txtPassword.Text, szCipher,m_szOnlineHelpTopic))
             {
                 m_MESSAGE.ACTION = tagACTION.OK;
                 // The accepted password is passed back to the caller in szCommand.
