@@ -52,7 +52,7 @@ namespace PELLELIX.Windows.Forms
             // The shortened string is written back into Text, so the label no longer holds the
             // full text after the first truncating paint.
             if (TruncateFlag == true)
-                this.Text = CutLabelTextForShort(this.Text.ToString());
+                this.Text = CutLabelTextForShort(this.Text);
 
         }
 
@@ -69,7 +69,7 @@ namespace PELLELIX.Windows.Forms
                 TruncateText = FirstPart + pelleLixTruncateLabel.LEN_TRUN + LastPart;
                 return TruncateText;
             }
-            return this.Text.ToString();
+            return this.Text;
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace PELLELIX.Windows.Forms
                 TruncateText = FirstPart + pelleLixTruncateLabel.LEN_TRUN + LastPart;
                 return TruncateText;
             }
-            return text.ToString();
+            return text;
         }
     }
 
