@@ -32,10 +32,10 @@ namespace Egis.eDataSecurity.Mgr
                     if (pelleLixMgrCore.Ready())
                     {
                         PlatformInvoke.ShowETFWindow();
-                        IntPtr hMsg = Egis.eDataSecurity.Plugin.PlatformInvoke.FindWindow(null, Egis.eDataSecurity.Plugin.PlatformInvoke.MsgWinTitle);//尋找 MsgWinTitle
+                        IntPtr hMsg = PlatformInvoke.FindWindow(null, PlatformInvoke.MsgWinTitle);//尋找 MsgWinTitle
 
                         PlatformInvoke.SetForegroundWindow(hMsg);//主動呼叫，免得 user 沒看到
-                        PostMessage(hMsg, Egis.eDataSecurity.Plugin.pelleLixMsg.Mngr_Focus.Msg, Egis.eDataSecurity.Plugin.pelleLixMsg.Mngr_Focus.WParam, Egis.eDataSecurity.Plugin.pelleLixMsg.Mngr_Focus.LParam);
+                        PostMessage(hMsg, pelleLixMsg.Mngr_Focus.Msg, pelleLixMsg.Mngr_Focus.WParam, pelleLixMsg.Mngr_Focus.LParam);
                     }
 
                     Instance.Close();
@@ -44,7 +44,7 @@ namespace Egis.eDataSecurity.Mgr
                 }
                 else
                 {
-                    if (PlatformInvoke.FindWindow(null, Egis.eDataSecurity.Plugin.PlatformInvoke.MsgWinTitle) != IntPtr.Zero)
+                    if (PlatformInvoke.FindWindow(null, PlatformInvoke.MsgWinTitle) != IntPtr.Zero)
                     {
                         PlatformInvoke.ShowETFWindow();
                         return;
@@ -92,17 +92,17 @@ namespace Egis.eDataSecurity.Mgr
 
         public class SingleInstance
         {
-            System.Threading.Mutex Instance;
-            bool Exist = true;
+            System.Threading.Mutex mutex;
+            bool createdNew = true;
 
             public SingleInstance(string Name)
             {
-                 Instance = new System.Threading.Mutex(true, Name, out Exist);
+                 mutex = new System.Threading.Mutex(true, Name, out createdNew);
             }
 
             public bool IsExist()
             {
-                if (Exist)
+                if (createdNew)
                     return false;
                 else
                     return true;
@@ -110,15 +110,15 @@ namespace Egis.eDataSecurity.Mgr
 
             public void Close()
             {
-                if (Instance != null)
+                if (mutex != null)
                 {
                     // The creator owns the mutex; under Mono an owned mutex outlives its closed handle.
-                    if (Exist)
+                    if (createdNew)
                     {
-                        Instance.ReleaseMutex();
+                        mutex.ReleaseMutex();
                     }
-                    Instance.Close();
-                    Instance = null;
+                    mutex.Close();
+                    mutex = null;
                 }
             }
         }
