@@ -26,13 +26,13 @@ namespace Egis.eDataSecurity.Mgr
          Imp.ShowInTaskbar = false;
 
          //整個程式流程控制
-         Core = new Egis.eDataSecurity.Plugin.pelleLixCore();
+         Core = new pelleLixCore();
          if (!Core.Init(Imp))
          {
             throw new Program.MainException();
          }
 
-         Egis.eDataSecurity.Plugin.PageMatrix Pm = (Egis.eDataSecurity.Plugin.PageMatrix)Core.GetPage();//起始畫面(出現一些按鍵)
+         PageMatrix Pm = (PageMatrix)Core.GetPage();//起始畫面(出現一些按鍵)
          if (Pm == null)  //沒有東西可以 Display
          {
             throw new Program.MainException();
