@@ -60,11 +60,11 @@ namespace PELLELIX.Windows.Forms
             // The separator image depends on the device series and is fixed at construction.
             if (AlririoModel.CurrentSeries==SeriesType.TravelMate)
             {
-                base.BackgroundImage = PELLELIX.Windows.Forms.Properties.Resources.Separation_TravelMate;
+                base.BackgroundImage = Resources.Separation_TravelMate;
             }
             else
             {
-                base.BackgroundImage = PELLELIX.Windows.Forms.Properties.Resources.Separation_Aspire;
+                base.BackgroundImage = Resources.Separation_Aspire;
             }
 
             // These go through base because the public setters below discard every value.
