@@ -130,27 +130,27 @@ namespace PELLELIX.Windows.Forms
         /// Hit test against Ctl's bounds in MainPanel coordinates; the pic boxes are hidden, so
         /// they only mark regions. Edges count as inside, so a point on Left + Width still matches.
         /// </summary>
-        private Boolean MouseDetect(MouseEventArgs e, Control Ctl, int ImageNo, Image i)
+        private Boolean MouseDetect(MouseEventArgs e, Control Ctl, int imageNo, Image image)
         {//如果滑鼠區域內於Ctl內，執行DrawStrategy
             if (e.X >= Ctl.Left && e.Y >= Ctl.Top && e.X <= Ctl.Left + Ctl.Width && e.Y <= Ctl.Top + Ctl.Height)
             {
-                DrawStrategy(ImageNo, i);
+                DrawStrategy(imageNo, image);
                 return true;
             }
             else
                 return false;
         }
 
-        private void DrawStrategy(int No, Image i)
+        private void DrawStrategy(int imageNo, Image image)
         {
             if (MainPanelGraphics != null)
             {
                 // Redraw only when the hovered region changes, so moving within one icon does not
                 // repaint on every mouse event.
-                if (No != ImageNo)
+                if (imageNo != ImageNo)
                 {
-                    MainPanelGraphics.DrawImage(i, 0, 0, i.Width, i.Height);
-                    ImageNo = No;
+                    MainPanelGraphics.DrawImage(image, 0, 0, image.Width, image.Height);
+                    ImageNo = imageNo;
                 }
             }
         }
