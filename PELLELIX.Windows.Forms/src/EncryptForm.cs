@@ -344,8 +344,7 @@ namespace PELLELIX.Windows.Forms
 
 		private void lbViewDecryptionGuide_Click(object sender, EventArgs e)
 		{
-			string filePath = "";
-			filePath = CPlatformInvoke.GetBaseDir() + "\\DecryptionGuide.txt";
+			string filePath = CPlatformInvoke.GetBaseDir() + "\\DecryptionGuide.txt";
 			try
 			{
 				if (File.Exists(filePath))
@@ -437,9 +436,9 @@ namespace PELLELIX.Windows.Forms
 				{
 					// Hide first so the info message does not appear over this dialog.
 					base.Hide();
-					PELLELIX.Windows.Forms.EncryptForm.message = new MessageForm(this.Text, "err_title_info", "ERROR", "stFPRegDefPwdOK", "FingerPrint", tagICONTYPE.INFO, tagBUTTON.OK);
-					PELLELIX.Windows.Forms.EncryptForm.message.SetHelpTopic("html\\eDSmanager.htm#RegstspwithFP");
-					PELLELIX.Windows.Forms.EncryptForm.message.ShowDialog();
+					message = new MessageForm(this.Text, "err_title_info", "ERROR", "stFPRegDefPwdOK", "FingerPrint", tagICONTYPE.INFO, tagBUTTON.OK);
+					message.SetHelpTopic("html\\eDSmanager.htm#RegstspwithFP");
+					message.ShowDialog();
 				}
 				// The reader is stopped on every close while fingerprint is enabled, whatever the
 				// result.
