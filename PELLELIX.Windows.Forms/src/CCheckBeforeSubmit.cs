@@ -44,8 +44,7 @@ namespace PELLELIX.Windows.Forms
 			if (szPswd == szPswdConfirm)
 			{
 				Int64 hr = -1;
-				string sw = szPswdConfirm;
-				hr = CPlatformInvoke.HT_ValidatePasswordW(sw);
+				hr = CPlatformInvoke.HT_ValidatePasswordW(szPswdConfirm);
 				if (hr != CPlatformInvoke.HT_Success)
 				{
 					message = new MessageForm(szFormTitle, "lbError", null, null, null, tagICONTYPE.ERROR, tagBUTTON.OK);
