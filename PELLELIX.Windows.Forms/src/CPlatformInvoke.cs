@@ -507,11 +507,11 @@ namespace PELLELIX.Windows.Forms
         /// "C:\PELLELIX" becomes "C:\PELLELIX\", "C:\PELLELIX\" is unchanged, and "" stays "". Callers can append
         /// a file name directly.
         /// </summary>
-        static private string GetInstalledDir(CPlatformInvoke.HT_ITEM_NAME Type)
+        static private string GetInstalledDir(CPlatformInvoke.HT_ITEM_NAME item)
         {
             string sDir = "";
 
-            uint ret = CPlatformInvoke.GetSetting(Type, ref sDir);
+            uint ret = CPlatformInvoke.GetSetting(item, ref sDir);
             if (ret == CPlatformInvoke.HT_Success)
             {
                 // The length check keeps an empty setting empty instead of turning it into a lone
