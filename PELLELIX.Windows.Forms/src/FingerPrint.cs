@@ -406,7 +406,7 @@ namespace PELLELIX.Windows.Forms
                           OnEnrollTimeout oet,
                           bool ShowProcess)
         {
-            FingerPrintProcess FingerPrintProcess = null;
+            FingerPrintProcess progressForm = null;
             bool bDriverInstalled = false;
             try
             {
@@ -417,9 +417,9 @@ namespace PELLELIX.Windows.Forms
             }
             if (bDriverInstalled)
             {
-                FingerPrintProcess = new FingerPrintProcess();
-                FingerPrintProcess.Show();
-                FingerPrintProcess.Refresh();
+                progressForm = new FingerPrintProcess();
+                progressForm.Show();
+                progressForm.Refresh();
             }
 
             // The handler ignores its arguments. It is called here to lay out the icon and message
@@ -435,10 +435,10 @@ namespace PELLELIX.Windows.Forms
             // the device is checked and closed only afterwards.
             FingerPrintInvoke_Tick(null, null);
 
-            if (FingerPrintProcess != null)
+            if (progressForm != null)
             {
-                FingerPrintProcess.m_bClose = true;
-                FingerPrintProcess.Close();
+                progressForm.m_bClose = true;
+                progressForm.Close();
             }
         }
 
