@@ -166,7 +166,7 @@ namespace PELLELIX.Windows.Forms
         /// ButtonType is the caller's flag set and ButtonTypeMARK the single flag tested; szText
         /// becomes the control name used as a language key.
         /// </summary>
-        private void CheckButton(tagBUTTON ButtonType, tagBUTTON ButtonTypeMARK, string szText, EventHandler e)
+        private void CheckButton(tagBUTTON ButtonType, tagBUTTON ButtonTypeMARK, string szText, EventHandler clickHandler)
         {
             int nCheckButtonIndex;
             Control oCheckButton;
@@ -190,7 +190,7 @@ namespace PELLELIX.Windows.Forms
                         // "cntlbutton1" is lost.
                         oCheckButton.Name = szText;
 
-                        oCheckButton.Click += e;
+                        oCheckButton.Click += clickHandler;
                         oCheckButton.Visible = true;
                         break;
                     }
