@@ -115,20 +115,20 @@ namespace PELLELIX.Windows.Forms
             tagMESSAGE msg = new tagMESSAGE();
             try
             {
-                MessageForm MessageBox = new MessageForm(null, null, null, null, null, tagICONTYPE.ERROR, tagBUTTON.OK, false);
+                MessageForm messageForm = new MessageForm(null, null, null, null, null, tagICONTYPE.ERROR, tagBUTTON.OK, false);
 
                 // TopMost keeps the error in front of other windows, since it can appear without a
                 // visible owner.
-                MessageBox.TopMost = true;
+                messageForm.TopMost = true;
                 // The title is left empty so only the translated description carries the message.
-                MessageBox.SetTitleString("");
-                MessageBox.SetDescriptionString(text);
-                MessageBox.SetHelpButtonVisible(false);
+                messageForm.SetTitleString("");
+                messageForm.SetDescriptionString(text);
+                messageForm.SetHelpButtonVisible(false);
                 // Button 1 is the single OK button created by tagBUTTON.OK in the constructor call
                 // above.
-                MessageBox.SetButtonText(1,ButtonText);
-                MessageBox.ShowDialog();
-                MessageBox.Dispose();
+                messageForm.SetButtonText(1,ButtonText);
+                messageForm.ShowDialog();
+                messageForm.Dispose();
                 msg.ACTION = tagACTION.OK;
 			}
 			catch(Exception)
