@@ -15,10 +15,10 @@ namespace PELLELIX.Windows.Forms
         /// </summary>
         public class FingerPrintState
         {
-            private Plugin_FingerPrint.FingerPrintState.FPStateList State;
+            private FPStateList State;
 
             [DllImport("FingerprintLibrary.dll")]
-            private static extern Plugin_FingerPrint.FingerPrintState.FPStateList HTFP_GetFPDeviceStatus();
+            private static extern FPStateList HTFP_GetFPDeviceStatus();
 
             /// <summary>
             /// Bit flags that can combine; for example 0x21 means HTFP_INSTALLED and HTFP_READY are
@@ -52,7 +52,7 @@ namespace PELLELIX.Windows.Forms
                 {
                     try
                     {
-                        return ((this.State & Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NOT_ACCESSIBLE) == Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NONE);
+                        return ((this.State & FPStateList.HTFP_NOT_ACCESSIBLE) == FPStateList.HTFP_NONE);
                     }
                     catch
                     {
@@ -67,7 +67,7 @@ namespace PELLELIX.Windows.Forms
                 {
                     try
                     {
-                        return ((this.State & Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_DEF_PWD_EXIST) != Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NONE);
+                        return ((this.State & FPStateList.HTFP_DEF_PWD_EXIST) != FPStateList.HTFP_NONE);
                     }
                     catch
                     {
@@ -82,7 +82,7 @@ namespace PELLELIX.Windows.Forms
                 {
                     try
                     {
-                        return ((this.State & Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_INSTALLED) != Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NONE);
+                        return ((this.State & FPStateList.HTFP_INSTALLED) != FPStateList.HTFP_NONE);
                     }
                     catch
                     {
@@ -101,7 +101,7 @@ namespace PELLELIX.Windows.Forms
                 {
                     try
                     {
-                        return (this.State == Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NONE);
+                        return (this.State == FPStateList.HTFP_NONE);
                     }
                     catch
                     {
@@ -116,7 +116,7 @@ namespace PELLELIX.Windows.Forms
                 {
                     try
                     {
-                        return ((this.State & Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_PRIVILEGE_ENOUGH) != Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NONE);
+                        return ((this.State & FPStateList.HTFP_PRIVILEGE_ENOUGH) != FPStateList.HTFP_NONE);
                     }
                     catch
                     {
@@ -131,7 +131,7 @@ namespace PELLELIX.Windows.Forms
                 {
                     try
                     {
-                        return ((this.State & Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_USER_PROFILE_EXIST) != Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NONE);
+                        return ((this.State & FPStateList.HTFP_USER_PROFILE_EXIST) != FPStateList.HTFP_NONE);
                     }
                     catch
                     {
@@ -146,7 +146,7 @@ namespace PELLELIX.Windows.Forms
                 {
                     try
                     {
-                        return ((this.State & Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_READY) != Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NONE);
+                        return ((this.State & FPStateList.HTFP_READY) != FPStateList.HTFP_NONE);
                     }
                     catch
                     {
@@ -161,7 +161,7 @@ namespace PELLELIX.Windows.Forms
                 {
                     try
                     {
-                        return ((this.State & Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_SU_PWD_EXIST) != Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NONE);
+                        return ((this.State & FPStateList.HTFP_SU_PWD_EXIST) != FPStateList.HTFP_NONE);
                     }
                     catch
                     {
@@ -183,7 +183,7 @@ namespace PELLELIX.Windows.Forms
                 }
                 catch
                 {
-                    this.State = Plugin_FingerPrint.FingerPrintState.FPStateList.HTFP_NONE;
+                    this.State = FPStateList.HTFP_NONE;
                     return false;
                 }
             }
@@ -195,9 +195,9 @@ namespace PELLELIX.Windows.Forms
         /// <summary>
         /// Each call builds a new snapshot and so queries the device again.
         /// </summary>
-        public static Plugin_FingerPrint.FingerPrintState GetStatus()
+        public static FingerPrintState GetStatus()
         {
-            return new Plugin_FingerPrint.FingerPrintState();
+            return new FingerPrintState();
         }
 
         /// <summary>
